@@ -357,9 +357,7 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 				// floating it 10 units past the near clip plane at the screen centre and turning
 				// it to face the camera.
 				Object.transform.position = Camera.main.ScreenToWorldPoint (new Vector3 (Screen.width / 2, Screen.height / 2, Camera.main.nearClipPlane + 10));
-				// Camera.current is only set while a camera is rendering, so this line relies on
-				// being reached during a render callback.
-				Object.transform.LookAt (Camera.current.transform.position, Camera.current.transform.up);
+				Object.transform.LookAt (Camera.main.transform.position, Camera.main.transform.up);
 
 				foreach (Transform child in Object.transform) {
 					// Every child first gets a 10 degree tilt. The name checks below then override
@@ -450,9 +448,8 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 
 		Screen_Shot_Count++;
 		// The name uses the card name and the local time to the second, for example
-		// CyreBex_Stop_2000-01-01-03-04-05.png. The hh field is a 12-hour clock, so two shots 12
-		// hours apart get the same name.
-		Screen_Shot_File_Name = "CyreBex_" + mTracker.TrackableName + "_" + DateTime.Now.ToString("yyyy-MM-dd-hh-mm-ss") + ".png";
+		// CyreBex_Stop_2000-01-01-15-04-05.png. The HH field is a 24-hour clock.
+		Screen_Shot_File_Name = "CyreBex_" + mTracker.TrackableName + "_" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + ".png";
 		// The file is written asynchronously under the app's persistent data path. OnGUI later
 		// polls for it and moves it once it exists.
 		Application.CaptureScreenshot(Screen_Shot_File_Name);
@@ -714,7 +711,7 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		} else if (mTracker.TrackableName == "LeftTurn") {
 			Spell_LeftTurn_Count++;
 			Debug.Log ("Spell_LeftTurn_Count:" + Spell_LeftTurn_Count);
-		} else if (mTracker.TrackableName == "Chhattisgarh") {
+		} else if (mTracker.TrackableName == "NoRightTurn") {
 			Spell_NoRightTurn_Count++;
 			Debug.Log ("Spell_NoRightTurn_Count:" + Spell_NoRightTurn_Count);
 		} else if (mTracker.TrackableName == "RightTurn") {
@@ -741,10 +738,10 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		} else if (mTracker.TrackableName == "Twoway") {
 			Spell_Twoway_Count++;
 			Debug.Log ("Spell_Twoway_Count:" + Spell_Twoway_Count);
-		} else if (mTracker.TrackableName == "TamilNadu") {
+		} else if (mTracker.TrackableName == "NoOverTaking") {
 			Spell_NoOverTaking_Count++;
 			Debug.Log ("Spell_NoOverTaking_Count:" + Spell_NoOverTaking_Count);
-		} else if (mTracker.TrackableName == "WestBengal") {
+		} else if (mTracker.TrackableName == "NoUturn") {
 			Spell_NoUturn_Count++;
 			Debug.Log ("Spell_NoUturn_Count:" + Spell_NoUturn_Count);
 		} else if (mTracker.TrackableName == "Uturn") {
@@ -807,7 +804,7 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		} else if (mTracker.TrackableName == "LeftTurn") {
 			Spell2_LeftTurn_Count++;
 			Debug.Log ("Spell2_LeftTurn_Count:" + Spell2_LeftTurn_Count);
-		} else if (mTracker.TrackableName == "Chhattisgarh") {
+		} else if (mTracker.TrackableName == "NoRightTurn") {
 			Spell2_NoRightTurn_Count++;
 			Debug.Log ("Spell2_NoRightTurn_Count:" + Spell2_NoRightTurn_Count);
 		} else if (mTracker.TrackableName == "RightTurn") {
@@ -834,10 +831,10 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		} else if (mTracker.TrackableName == "Twoway") {
 			Spell2_Twoway_Count++;
 			Debug.Log ("Spell2_Twoway_Count:" + Spell2_Twoway_Count);
-		} else if (mTracker.TrackableName == "TamilNadu") {
+		} else if (mTracker.TrackableName == "NoOverTaking") {
 			Spell2_NoOverTaking_Count++;
 			Debug.Log ("Spell2_NoOverTaking_Count:" + Spell2_NoOverTaking_Count);
-		} else if (mTracker.TrackableName == "WestBengal") {
+		} else if (mTracker.TrackableName == "NoUturn") {
 			Spell2_NoUturn_Count++;
 			Debug.Log ("Spell2_NoUturn_Count:" + Spell2_NoUturn_Count);
 		} else if (mTracker.TrackableName == "Uturn") {
@@ -900,7 +897,7 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		} else if (mTracker.TrackableName == "LeftTurn") {
 			Capital_LeftTurn_Count++;
 			Debug.Log ("Capital_LeftTurn_Count:" + Capital_LeftTurn_Count);
-		} else if (mTracker.TrackableName == "Chhattisgarh") {
+		} else if (mTracker.TrackableName == "NoRightTurn") {
 			Capital_NoRightTurn_Count++;
 			Debug.Log ("Capital_NoRightTurn_Count:" + Capital_NoRightTurn_Count);
 		} else if (mTracker.TrackableName == "RightTurn") {
@@ -927,10 +924,10 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		} else if (mTracker.TrackableName == "Twoway") {
 			Capital_Twoway_Count++;
 			Debug.Log ("Capital_Twoway_Count:" + Capital_Twoway_Count);
-		} else if (mTracker.TrackableName == "TamilNadu") {
+		} else if (mTracker.TrackableName == "NoOverTaking") {
 			Capital_NoOverTaking_Count++;
 			Debug.Log ("Capital_NoOverTaking_Count:" + Capital_NoOverTaking_Count);
-		} else if (mTracker.TrackableName == "WestBengal") {
+		} else if (mTracker.TrackableName == "NoUturn") {
 			Capital_NoUturn_Count++;
 			Debug.Log ("Capital_NoUturn_Count:" + Capital_NoUturn_Count);
 		} else if (mTracker.TrackableName == "Uturn") {
@@ -995,7 +992,7 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		} else if (mTracker.TrackableName == "LeftTurn") {
 			Card_LeftTurn_Count++;
 			Debug.Log ("Card_LeftTurn_Count:" + Card_LeftTurn_Count);
-		} else if (mTracker.TrackableName == "Chhattisgarh") {
+		} else if (mTracker.TrackableName == "NoRightTurn") {
 			Card_NoRightTurn_Count++;
 			Debug.Log ("Card_NoRightTurn_Count:" + Card_NoRightTurn_Count);
 		} else if (mTracker.TrackableName == "RightTurn") {
@@ -1022,10 +1019,10 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		} else if (mTracker.TrackableName == "Twoway") {
 			Card_Twoway_Count++;
 			Debug.Log ("Card_Twoway_Count:" + Card_Twoway_Count);
-		} else if (mTracker.TrackableName == "TamilNadu") {
+		} else if (mTracker.TrackableName == "NoOverTaking") {
 			Card_NoOverTaking_Count++;
 			Debug.Log ("Card_NoOverTaking_Count:" + Card_NoOverTaking_Count);
-		} else if (mTracker.TrackableName == "WestBengal") {
+		} else if (mTracker.TrackableName == "NoUturn") {
 			Card_NoUturn_Count++;
 			Debug.Log ("Card_NoUturn_Count:" + Card_NoUturn_Count);
 		} else if (mTracker.TrackableName == "Uturn") {
