@@ -40,7 +40,8 @@ public static class Commands
                 GameObject.Find("SaveData").GetComponent<SaveData>().Save();
                 break;
             case "wait" when words.Length == 2 && Number(words[1], out float seconds):
-                for (int frame = 1; frame < Math.Ceiling(Math.Round(seconds * 1000) / EngineHost.FrameMilliseconds) && !EngineHost.HasQuit; frame++) EngineHost.Frame();
+                // The frame after the switch is the last of them.
+                for (double frames = Math.Round(seconds * 1000) / EngineHost.FrameMilliseconds; frames > 1 && !EngineHost.HasQuit; frames--) EngineHost.Frame();
                 break;
             default:
                 return "unknown command: " + line;
@@ -58,7 +59,7 @@ public static class Commands
             .Select(a => a.transform.parent == null ? a.gameObject.name : a.transform.parent.gameObject.name + " " + a.gameObject.name);
         IEnumerable<string> buttons = EngineHost.Buttons.Select(b => b.texture.name + " " + b.rect);
         bool message = GameObject.Find("Canvas").transform.Find("MSG").gameObject.activeSelf;
-        return "models: " + List(models) + " | audio: " + List(audio) + " | buttons: " + List(buttons) + " | MSG " + (message ? "shown" : "hidden") + (EngineHost.HasQuit ? " | the app quit" : "");
+        return "models: " + List(models) + " | audio: " + List(audio) + " | buttons: " + List(buttons) + " | MSG " + (message ? "shown" : "hidden");
     }
 
     static bool Number(string word, out float value) => float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out value);

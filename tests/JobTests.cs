@@ -31,7 +31,7 @@ public class JobTests : SceneTest
     {
         Run("lang 2");
         PlayerPrefs.Save();
-        Launch("http://127.0.0.1:9/");
+        Launch(NoServer);
         Assert.Equal(2, GameObject.Find("Dropdown").GetComponent<Dropdown>().value);
         Assert.Equal(2, Card("Helmet").dropdownvalue);
     }
@@ -120,11 +120,11 @@ public class JobTests : SceneTest
         Run("wait 0.1");
         Assert.Empty(Buttons());
         Run("wait 0.9");
+        string moved = Directory.GetFiles("/mnt/sdcard/DCIM", "*_Helmet_*.png", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTime).Last();
+        File.Delete(moved);
         Assert.Equal(AllButtons, Buttons());
         Assert.Contains("CamClick", Playing());
         Assert.Empty(Directory.GetFiles(dataPath, "*.png"));
-        string moved = Directory.GetFiles("/mnt/sdcard/DCIM", "*_Helmet_*.png", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTime).Last();
-        File.Delete(moved);
         DateTime named = DateTime.ParseExact(Path.GetFileNameWithoutExtension(moved).Split('_').Last(), "yyyy-MM-dd-HH-mm-ss", CultureInfo.InvariantCulture);
         Assert.InRange((named - shot).TotalSeconds, -5, 5);
     }

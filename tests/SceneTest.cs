@@ -17,7 +17,10 @@ public abstract class SceneTest : IDisposable
     protected readonly string dataPath = Directory.CreateTempSubdirectory("scene").FullName;
     protected SaveData saveData;
 
-    protected SceneTest() => Launch("http://127.0.0.1:" + FreePort() + "/");
+    protected SceneTest() => Launch(NoServer);
+
+    // A loopback port that nothing listens on.
+    protected static string NoServer => "http://127.0.0.1:" + FreePort() + "/";
 
     protected string LogPath => Path.Combine(dataPath, SystemInfo.deviceUniqueIdentifier + ".csv");
 

@@ -115,8 +115,8 @@ namespace UnityEngine
         {
             Vector3 forward = (worldPosition - position).normalized;
             Vector3 right = Vector3.Cross(worldUp, forward).normalized;
-            Vector3 up = Vector3.Cross(forward, right);
-            eulerAngles = new Vector3(Degrees(MathF.Asin(-forward.y)), Degrees(MathF.Atan2(forward.x, forward.z)), Degrees(MathF.Atan2(right.y, up.y)));
+            Vector3 upward = Vector3.Cross(forward, right);
+            eulerAngles = new Vector3(Degrees(MathF.Asin(-forward.y)), Degrees(MathF.Atan2(forward.x, forward.z)), Degrees(MathF.Atan2(right.y, upward.y)));
         }
 
         static float Degrees(float radians) => (radians * 180 / MathF.PI % 360 + 360) % 360;
