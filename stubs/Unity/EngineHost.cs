@@ -62,11 +62,9 @@ namespace UnityEngine
                 behaviour.Call("Start");
             }
             foreach (MonoBehaviour behaviour in Live()) behaviour.Call("Update");
+            // An earlier call in this frame may have cancelled a later one.
             foreach (var due in invokes.Where(i => i.due <= now).OrderBy(i => i.due).ToList())
-            {
-                invokes.Remove(due);
-                due.behaviour.Call(due.method);
-            }
+                if (invokes.Remove(due)) due.behaviour.Call(due.method);
             foreach (IEnumerator routine in routines.ToList())
                 if (!(routine.Current is WWW www && !www.isDone) && !Step(routine)) routines.Remove(routine);
             buttons.Clear();
