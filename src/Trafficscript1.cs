@@ -311,20 +311,19 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 			GameObject canvas = GameObject.Find ("Canvas");
 			canvas.transform.Find ("MSG").gameObject.SetActive (false);
 			counter1 ();
-			// Scale, world rotation and world position are restored from the values captured in
-			// Start. This undoes the camera-facing pose applied when tracking was lost.
+			// Scale, local rotation and local position are restored from the values captured in
+			// Start, so the model sits on the card again. This undoes the camera-facing pose
+			// applied when tracking was lost.
 			Object.transform.localScale = new Vector3(ObjectScale.x,ObjectScale.y,ObjectScale.z);
-			Object.transform.eulerAngles = new Vector3(ObjectRotationX,ObjectRotationY,ObjectRotationZ);
-			Object.transform.position = new Vector3(ObjectPosition.x,ObjectPosition.y,ObjectPosition.z);
+			Object.transform.localEulerAngles = new Vector3(ObjectRotationX,ObjectRotationY,ObjectRotationZ);
+			Object.transform.localPosition = new Vector3(ObjectPosition.x,ObjectPosition.y,ObjectPosition.z);
 
 
 
 			// The child values hold whatever the last child in the loop in Start had, so all
 			// children get the same transform. This is exact only when Object has one child.
 			foreach (Transform child in Object.transform) {
-				// Rotation is written as world eulerAngles but was captured as localEulerAngles in
-				// Start. The two match only while the parents are unrotated.
-				child.transform.eulerAngles = new Vector3 (childx, childy, childz);
+				child.transform.localEulerAngles = new Vector3 (childx, childy, childz);
 				child.transform.localPosition = new Vector3 (childposx, childposy, childposz);
 				child.transform.localScale = new Vector3 (childscalex, childscaley, childscalez);
 			}			

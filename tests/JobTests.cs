@@ -49,10 +49,14 @@ public class JobTests : SceneTest
         Assert.Equal(new[] { "SeatBelt" }, Shown());
         Assert.Equal(AllButtons, Buttons());
 
-        Run("lose SeatBelt", "show Helmet");
+        Run("lose SeatBelt");
+        // The tracker has moved the card away from the origin: the model sits on it again.
+        GameObject.Find("Helmet").transform.position = new Vector3(1, 2, 3);
+        GameObject.Find("Helmet").transform.eulerAngles = new Vector3(0, 90, 0);
+        Run("show Helmet");
         Transform model = Card("Helmet").Object.transform, mesh = model.Find("Helmet mesh");
         Assert.Equal(2, Card("Helmet").Card_Helmet_Count);
-        Assert.Equal("(0.00, 0.00, 0.00) (0.00, 0.00, 0.00) (0.00, 0.00, 0.00) (1.00, 1.00, 1.00)", string.Join(" ", model.position, model.eulerAngles, mesh.localEulerAngles, mesh.localScale));
+        Assert.Equal("(1.00, 2.00, 3.00) (0.00, 90.00, 0.00) (0.00, 0.00, 0.00) (0.00, 0.00, 0.00) (1.00, 1.00, 1.00)", string.Join(" ", model.position, model.eulerAngles, model.localEulerAngles, mesh.localEulerAngles, mesh.localScale));
     }
 
     [Theory]
