@@ -591,9 +591,9 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 					Invoke("Screenshot", 0.5f);
 				}
 
-				// This clears mShowGUIButton, not mShowGUIButton1, so in tracked mode the buttons
-				// stay drawn while the capture is pending.
-				mShowGUIButton = false;
+				// The tracked-mode buttons are hidden while the capture is pending, and EnableGUI
+				// brings the buttons back.
+				mShowGUIButton1 = false;
 			}
 
 			if (Shot_Taken == true) {

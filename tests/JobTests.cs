@@ -124,13 +124,24 @@ public class JobTests : SceneTest
         Run("wait 0.1");
         Assert.Empty(Buttons());
         Run("wait 0.9");
-        string moved = Directory.GetFiles("/mnt/sdcard/DCIM", "*_Helmet_*.png", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTime).Last();
+        string moved = LatestShot();
         File.Delete(moved);
         Assert.Equal(AllButtons, Buttons());
         Assert.Contains("CamClick", Playing());
         Assert.Empty(Directory.GetFiles(dataPath, "*.png"));
         DateTime named = DateTime.ParseExact(Path.GetFileNameWithoutExtension(moved).Split('_').Last(), "yyyy-MM-dd-HH-mm-ss", CultureInfo.InvariantCulture);
         Assert.InRange((named - shot).TotalSeconds, -5, 5);
+
+        // While the card is tracked, its buttons hide as well and come back once.
+        Run("show Helmet");
+        Tap("Snap");
+        Run("wait 0.1");
+        Assert.Empty(Buttons());
+        Run("wait 0.9");
+        File.Delete(LatestShot());
+        Assert.Equal(AllButtons, Buttons());
+
+        static string LatestShot() => Directory.GetFiles("/mnt/sdcard/DCIM", "*_Helmet_*.png", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTime).Last();
     }
 
     [Fact]
