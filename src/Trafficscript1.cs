@@ -497,13 +497,13 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 				string screenShotSource = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
 				string screenShotDestination = "/mnt/sdcard/DCIM/CyreBex/" + Screen_Shot_File_Name;
 
-				// The flag is cleared only after a successful move. If the file never appears, the
-				// move is retried on every later GUI pass.
+				// The flag is cleared before the move, so a move that throws is not retried on
+				// every later GUI pass.
 				if (File.Exists(screenShotSource)){
+					Shot_Taken = false;
 					// File.Move throws if the destination already exists, which can happen when
 					// two shots produce the same name.
 					File.Move(screenShotSource, screenShotDestination);
-					Shot_Taken = false;
 				}
 			}
 
@@ -602,8 +602,8 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 				string screenShotDestination = "/mnt/sdcard/DCIM/CyreBex/" + Screen_Shot_File_Name;
 
 				if (File.Exists(screenShotSource)){
-					File.Move(screenShotSource, screenShotDestination);
 					Shot_Taken = false;
+					File.Move(screenShotSource, screenShotDestination);
 				}
 			}
 
