@@ -474,7 +474,6 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		if (mShowGUIButton == true) {
 
 
-			Color guiColor = GUI.backgroundColor;
 			// A clear background lets the button textures show without the default GUI box.
 			GUI.backgroundColor = Color.clear;
 			// The Snap button is placed at the right edge, one button height plus 10 px from the
@@ -583,7 +582,6 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 		if (mShowGUIButton1 == true) {
 		
 
-			Color guiColor = GUI.backgroundColor;
 			GUI.backgroundColor = Color.clear;
 			if (GUI.Button (new Rect (Screen.width - buttonwidth, buttonheight + 10, buttonwidth, buttonheight), Snap)) {
 
