@@ -494,7 +494,7 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 			if (Shot_Taken == true) {
 
 				string screenShotSource = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
-				string screenShotDestination = "/mnt/sdcard/DCIM/CyreBex/" + Screen_Shot_File_Name;
+				string screenShotDestination = folder + Screen_Shot_File_Name;
 
 				// The flag is cleared before the move, so a move that throws is not retried on
 				// every later GUI pass.
@@ -597,7 +597,7 @@ public class Trafficscript1: MonoBehaviour, ITrackableEventHandler
 			if (Shot_Taken == true) {
 
 				string screenShotSource = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
-				string screenShotDestination = "/mnt/sdcard/DCIM/CyreBex/" + Screen_Shot_File_Name;
+				string screenShotDestination = folder + Screen_Shot_File_Name;
 
 				if (File.Exists(screenShotSource)){
 					Shot_Taken = false;
