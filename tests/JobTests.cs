@@ -9,7 +9,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One test a job of shared/design.md, then the branches and error paths they rest on.
+// One test for each thing the app does, then the branches and error paths they rest on.
 public class JobTests : SceneTest
 {
     static readonly string[] AllButtons = { "Snap", "Sign1", "Sign2" };
